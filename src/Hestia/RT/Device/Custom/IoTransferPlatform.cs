@@ -479,16 +479,14 @@ namespace Torrozo.Hestia.RT.Device.Custom
                 return data;
             }, SubscriptionAttribute.FLAG.IgnoreSaveDB);
 
-            // ChambToOpen writes DO_chamber_closed and ChambToClose writes DO_chamber_opened; each
-            // operation drives the output opposite to its name. All of these handlers parse
-            // param[0] as a bool string, and anything else throws.
-            DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.ChambToOpen), (out string reason, int time, object[] param) =>
+            // All of these handlers parse param[0] as a bool string, and anything else throws.
+            DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.ChambToClose), (out string reason, int time, object[] param) =>
             {
                 DO_chamber_closed.Value = Convert.ToBoolean((string)param[0]);
                 reason = string.Format("Set Chamber Closed, " + param[0]);
                 return true;
             });
-            DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.ChambToClose), (out string reason, int time, object[] param) =>
+            DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.ChambToOpen), (out string reason, int time, object[] param) =>
             {
                 DO_chamber_opened.Value = Convert.ToBoolean((string)param[0]);
                 reason = string.Format("Set Chamber Opened, " + param[0]);
