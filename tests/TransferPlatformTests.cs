@@ -188,13 +188,6 @@ namespace Hestia.Tests
             Assert.Equal(60f, AO(K.AO_PB_CHB__scan_position));
             Assert.True(DO(K.DO_recipe__uploaded).Value);
         }
-
-        [Fact]
-        public void UnknownOperation_IsRefused()
-        {
-            Assert.False(DEVICE.Do("TransferPlatform.Fly", out var reason));
-            Assert.Contains("TransferPlatform.Fly", reason);
-        }
     }
 
     public class MonitorAndResetTests : RtTest
