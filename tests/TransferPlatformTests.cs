@@ -129,6 +129,10 @@ namespace Hestia.Tests
 
             Assert.True(DEVICE.Do("TransferPlatform.WaitUnload", out var reason, "true"));
             Assert.Equal("Set wait unload, true", reason);
+            DEVICE.Do("TransferPlatform.RunSpeed", out reason, "true");
+            Assert.Equal("Set Auto Start, true", reason);
+            DEVICE.Do("TransferPlatform.StopRun", out reason, "true");
+            Assert.Equal("Set Auto Stop, true", reason);
 
             Assert.True(Do("LSOutSlotChanged", "2"));
             Assert.Equal(2f, AO(K.AO_LS_OUT_target_number_of_plies));
@@ -160,7 +164,7 @@ namespace Hestia.Tests
         public void Init_IsRefusedWhileAutoRunning()
         {
             DI(K.DI_TM_Auto_Running).Value = true;
-            Assert.True(DEVICE.Do("TransferPlatform.Init", out var reason, "true"));
+            Assert.False(DEVICE.Do("TransferPlatform.Init", out var reason, "true"));
             Assert.Equal("TM running, can not initialize", reason);
             Assert.False(DO(K.DO_TM_Init).Value);
 
@@ -387,10 +391,12 @@ namespace Hestia.Tests
         }
 
         [Fact]
-        public void NotifyPLC_KeepsOneResultHigh_FailureSwitchesReadersOff()
+        public void NotifyPLC_WritesLevels_KeepsOneResultHigh_FailureSwitchesReadersOff()
         {
-            Scan("c1");
+            Scan("c1", "c2");
+            Platform.SetHostInfo(1, HostRespStatus.Successful, "r2", 4, true);
             Platform.NotifyPLC(true);
+            Assert.Equal(4f, AO("AO_R2_Product_code"));
             Assert.True(DO(K.DO_Scanning_Completion).Value);
             Assert.False(DO(K.DO_Scanning_Fail).Value);
             Assert.Equal("c1", Scanner(1).Read());

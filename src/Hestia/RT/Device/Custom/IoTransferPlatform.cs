@@ -507,13 +507,13 @@ namespace Torrozo.Hestia.RT.Device.Custom
             DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.RunSpeed), (out string reason, int time, object[] param) =>
             {
                 DO_TM_Ask__auto_start.Value = Convert.ToBoolean((string)param[0]);
-                reason = string.Format("Set Auto Mode, " + param[0]);
+                reason = string.Format("Set Auto Start, " + param[0]);
                 return true;
             });
             DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.StopRun), (out string reason, int time, object[] param) =>
             {
                 DO_TM_Ask__auto_stop.Value = Convert.ToBoolean((string)param[0]);
-                reason = string.Format("Set Auto Mode, " + param[0]);
+                reason = string.Format("Set Auto Stop, " + param[0]);
                 return true;
             });
             // Raising the feed request is refused unless the chamber lid reports Open. Lowering it
@@ -543,12 +543,10 @@ namespace Torrozo.Hestia.RT.Device.Custom
                 reason = string.Format(Resources.SetMaterialCleared + param[0]);
                 return true;
             });
-            // The operation reports success even when InitDevice refuses; the refusal shows only
-            // in reason.
+            // The operation fails when InitDevice refuses, and reason carries the refusal.
             DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.Init), (out string reason, int time, object[] param) =>
             {
-                InitDevice(Convert.ToBoolean((string)param[0]), out reason);
-                return true;
+                return InitDevice(Convert.ToBoolean((string)param[0]), out reason);
             });
 
             DEVICE.Register(string.Format("{0}.{1}", Name, AITTransferPlatformOperation.RecipeUpdate), (out string reason, int time, object[] param) =>
@@ -682,21 +680,22 @@ namespace Torrozo.Hestia.RT.Device.Custom
         }
 
         /// <summary>
-        /// Init is refused while the controller reports auto running, and reason then carries the
-        /// refusal. Turning init off is always allowed.
+        /// Init is refused (false) while the controller reports auto running, and reason then
+        /// carries the refusal. Turning init off is always allowed.
         /// </summary>
-        internal void InitDevice(bool init, out string reason)
+        internal bool InitDevice(bool init, out string reason)
         {
             if (init && DI_TM_Auto_Running.Value)
             {
                 reason = Resources.IoTransferPlatform_InitDevice_TMRunningCanNotInitialize;
-                return;
+                return false;
             }
 
             // DO_TM_Init is paired with DI_Init_Completed at Initialize, so Monitor clears it once
             // initialization finishes.
             DO_TM_Init.Value = init;
             reason = string.Format(Resources.IoTransferPlatform_InitDevice_SetTMInitialize + (init ? "ON" : "OFF"));
+            return true;
         }
 
         private void Sc2AO()
@@ -840,8 +839,9 @@ namespace Torrozo.Hestia.RT.Device.Custom
         }
 
         /// <summary>
-        /// When the scan has failed, the scanners on all present rails are stopped before the
-        /// failure is logged. On success they are left as they are.
+        /// Each stopped rail's host level is written to its product code first. When the scan has
+        /// failed, the scanners on all present rails are stopped before the failure is logged. On
+        /// success they are left as they are.
         /// </summary>
         internal void NotifyPLC(bool bScanRes)
         {
@@ -852,6 +852,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
 
                 if (rail.StopSignal)
                 {
+                    SetProductCode(Array.IndexOf(_Rails, rail), rail.Level);
                     EV.PostMessage(Module, EventEnum.DefaultInfo, $"设置轨道 {rail.Number} 优先级为 {rail.Level} ");
                 }
             }
