@@ -363,22 +363,22 @@ namespace Torrozo.Hestia.RT.Device.Custom
             _triggers.Add(DI_Alarming__can_not_auto_run, Resources.AlarmingCanNotAutoRun, EventEnum.DefaultAlarmWithAutoCareReset, true);
             _triggers.Add(DI_Manual_model_can_not_auto_run, Resources.ManualModelCanNotAutoRun, EventEnum.DefaultAlarmWithAutoCareReset, true);
 
-            var x_sHostManualFixIssueReset = Resources.IoTransferPlatform_Initialize_RNRNStickErrorPleaseRN1ManuallyFixTheIssueRN2ClickResetToContinueRun;
-            _triggers.Add(DI_LS_OUT_entrance_sticking__alarm, Resources.LSOUTEntranceStickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_TS_OUT_exit_sticking__alarm, Resources.TSOUTExitStickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_TS_OUT_entrance_sticking__alarm, Resources.TSOUTEntranceStickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_TS_IN_exit_sticking__alarm, Resources.TSINExitStickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_TS_IN_entrance_sticking__alarm, Resources.TSINEntranceStickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_OUT_sticking__alarm, Resources.PBOUTStickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_IN_R4_sticking_alarm, Resources.PBINR4StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_IN_R3_sticking_alarm, Resources.PBINR3StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_IN_R2_sticking_alarm, Resources.PBINR2StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_IN_R1_sticking_alarm, Resources.PBINR1StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_CHB_R4_sticking_alarm, Resources.PBCHBR4StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_CHB_R3_sticking_alarm, Resources.PBCHBR3StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_CHB_R2_sticking_alarm, Resources.PBCHBR2StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_CHB_R1_sticking_alarm, Resources.PBCHBR1StickingAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
-            _triggers.Add(DI_PB_CHB_push_out_fail_alarm, Resources.PB_CHBPushOutFailAlarm + x_sHostManualFixIssueReset, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            var manualFixThenResetPrompt = Resources.IoTransferPlatform_Initialize_RNRNStickErrorPleaseRN1ManuallyFixTheIssueRN2ClickResetToContinueRun;
+            _triggers.Add(DI_LS_OUT_entrance_sticking__alarm, Resources.LSOUTEntranceStickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_TS_OUT_exit_sticking__alarm, Resources.TSOUTExitStickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_TS_OUT_entrance_sticking__alarm, Resources.TSOUTEntranceStickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_TS_IN_exit_sticking__alarm, Resources.TSINExitStickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_TS_IN_entrance_sticking__alarm, Resources.TSINEntranceStickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_OUT_sticking__alarm, Resources.PBOUTStickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_IN_R4_sticking_alarm, Resources.PBINR4StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_IN_R3_sticking_alarm, Resources.PBINR3StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_IN_R2_sticking_alarm, Resources.PBINR2StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_IN_R1_sticking_alarm, Resources.PBINR1StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_CHB_R4_sticking_alarm, Resources.PBCHBR4StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_CHB_R3_sticking_alarm, Resources.PBCHBR3StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_CHB_R2_sticking_alarm, Resources.PBCHBR2StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_CHB_R1_sticking_alarm, Resources.PBCHBR1StickingAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
+            _triggers.Add(DI_PB_CHB_push_out_fail_alarm, Resources.PB_CHBPushOutFailAlarm + manualFixThenResetPrompt, EventEnum.DefaultAlarmWithoutHostAndPPClead, false);
             _triggers.Add(DI_OMRON_cpu_battery_alarm, Resources.OMRONCpuBatteryAlarm, EventEnum.DefaultAlarmWithAutoCareReset, true);
             _triggers.Add(DI_YASKAWA_cpu_battery_alarm, Resources.YASKAWACpuBatteryAlarm, EventEnum.DefaultAlarmWithAutoCareReset, true);
 
