@@ -182,7 +182,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
 
         private F_TRIG _trigSafeDoorOpen = new F_TRIG();
         private DeviceTimer _timerReset = new DeviceTimer();
-        private readonly RD_TRIG _trigIsScanning2 = new RD_TRIG();
+        private readonly RD_TRIG _trigIsScanning = new RD_TRIG();
 
         /// <summary>
         /// Fixed four slots for rail1 to rail4; a slot is null when its rail node is not
@@ -613,8 +613,8 @@ namespace Torrozo.Hestia.RT.Device.Custom
             // A rising edge on the scanning input starts a scan on every present rail; the falling
             // edge clears the flag and drops the scan success/fail outputs, so each controller
             // scan request gets exactly one result window.
-            _trigIsScanning2.CLK = _diScanning.Value;
-            if (_trigIsScanning2.R)
+            _trigIsScanning.CLK = _diScanning.Value;
+            if (_trigIsScanning.R)
             {
                 IsScanningTriggered = true;
 
@@ -628,7 +628,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
                 }
             }
 
-            if (_trigIsScanning2.T)
+            if (_trigIsScanning.T)
             {
                 IsScanningTriggered = false;
                 EV.PostMessage(Module, EventEnum.DefaultInfo, "PC_Scanning 消失");
@@ -737,7 +737,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
 
             _trigSafeDoorOpen.RST = true;
             _doScanSucceeded.Value = false;
-            _trigIsScanning2.RST = true;
+            _trigIsScanning.RST = true;
 
             ResetPLCScanSignal();
             ClearRailScanner();
