@@ -174,7 +174,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
         private SCItem<int> _scOriginTime;
         private SCItem<bool> _scCheckSafeInterlock;
         private SCItem<double> _scReplaceTheFeedingBoxPlace;
-        private SCItem<double> _scRepalceBoxTime;
+        private SCItem<double> _scReplaceBoxTime;
         private readonly SCItem<bool> _scEnableScanner;
         private readonly SCItem<double> _scPHB_Scan_position;
 
@@ -325,7 +325,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
             _scOriginTime = ParseScNodeInteger("scOriginTime", node);
             _scCheckSafeInterlock = ParseScNodeBool("scCheckSafeInterlock", node);
             _scReplaceTheFeedingBoxPlace = ParseScNodeDouble("scReplaceTheFeedingBoxPlace", node);
-            _scRepalceBoxTime = ParseScNodeDouble("scReplaceBoxTime", node);
+            _scReplaceBoxTime = ParseScNodeDouble("scReplaceBoxTime", node);
             _scEnableScanner = ParseScNodeBool("scEnableScanner", node);
 
             _scPHB_Scan_position = ParseScNodeDouble("scPHB_Scan_position", node);
@@ -716,7 +716,7 @@ namespace Torrozo.Hestia.RT.Device.Custom
             AO_TM_Origin_times.Value = _scOriginTime.Value;
             AO_Replace_the_feeding_box_place.Value = (float)_scReplaceTheFeedingBoxPlace.Value;
             DO_Safe_door__singal_work.Value = _scCheckSafeInterlock.Value;
-            _aoReplaceBoxTime.Value = (float)_scRepalceBoxTime.Value;
+            _aoReplaceBoxTime.Value = (float)_scReplaceBoxTime.Value;
             _doEnableScan.Value = _scEnableScanner.Value;
         }
 
